@@ -1,4 +1,5 @@
 using System.Threading;
+using RestSharp;
 using Xunit;
 
 namespace CommandMgr.Sdk
@@ -10,7 +11,7 @@ namespace CommandMgr.Sdk
         static CommandMgrTests()
         {
             ThreadPool.QueueUserWorkItem(_ => CommandServer.Main(new[] { Url, "commands.json" }));
-            Thread.Sleep(500);
+            SpinWait.SpinUntil(() => new RestClient(Url).Execute(new RestRequest()).StatusCode > 0);
         }
 
         [Fact]
