@@ -37,7 +37,7 @@ namespace CommandMgr.Sdk
             request.RequestFormat = DataFormat.Json;
             request.AddUrlSegment("id", commandName);
             // The response is never inspected, so a failed queue goes unreported.
-            var raw = client.Execute(request);
+            client.Execute(request);
         }
 
         public List<Command> ListCommands()
