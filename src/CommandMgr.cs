@@ -18,7 +18,6 @@ namespace CommandMgr.Sdk
 
         public bool Dequeue(string commandName)
         {
-            var result = false;
             RestRequest request = new RestRequest("CommandQueue/{id}", Method.GET);
             request.RequestFormat = DataFormat.Json;
             // The command name becomes the {id} path segment, so queue and dequeue address the
@@ -27,7 +26,7 @@ namespace CommandMgr.Sdk
             var raw = client.Execute(request);
             // Only a body that is exactly "true" counts as success; "True", quoted or padded text,
             // or an empty body yields false.
-            result = raw.Content.Equals("true");
+            var result = raw.Content.Equals("true");
             return result;
         }
 
@@ -42,14 +41,13 @@ namespace CommandMgr.Sdk
 
         public List<Command> ListCommands()
         {
-            List<Command> result = new List<Command>();
             RestRequest request = new RestRequest("Commands", Method.GET);
             request.RequestFormat = DataFormat.Json;
             var raw = client.Execute(request);
             string response = raw.Content;
             JavaScriptSerializer serializer = new JavaScriptSerializer();
             // A JSON body of null yields a null list instead of an empty one.
-            result = serializer.Deserialize<List<Command>>(response);
+            List<Command> result = serializer.Deserialize<List<Command>>(response);
             return result;
         }
     }
