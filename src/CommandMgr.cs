@@ -44,10 +44,9 @@ namespace CommandMgr.Sdk
             RestRequest request = new RestRequest("Commands", Method.GET);
             request.RequestFormat = DataFormat.Json;
             var raw = client.Execute(request);
-            string response = raw.Content;
             JavaScriptSerializer serializer = new JavaScriptSerializer();
             // A JSON body of null yields a null list instead of an empty one.
-            List<Command> result = serializer.Deserialize<List<Command>>(response);
+            List<Command> result = serializer.Deserialize<List<Command>>(raw.Content);
             return result;
         }
     }
